@@ -25,8 +25,8 @@ namespace LanraVex
         //This thread and associated data is used to check for new alerts
         private Thread AlertPollThread = new Thread(AlertPoll);
         private static bool ShouldPoll = false;
-        private static string ServerIP = "203.0.113.10";
-        private static int ServerPort = 18451;
+        private static string ServerIP = Properties.Settings.Default.ServerIP;
+        private static int ServerPort = Properties.Settings.Default.ServerPort;
         private static bool Connected = false;
         private static bool ShuttingDown = false;
         private static bool CloseForUpdate = false;
