@@ -183,6 +183,7 @@ namespace LanraVex.Tests
         [Fact]
         public void ChangeUserPollsUnderTheNewUser()
         {
+            App.WaitPolling();
             Settings.Default.UserCode = "OLD1";
             Assert.True(RunningApp.WaitFor(() => App.ReceivedInOrder("Received Get Messages OLD1", "Received Register Alert Client OLD1")));
             App.Press("ChangeUsrBtn");
