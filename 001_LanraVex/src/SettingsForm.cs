@@ -30,6 +30,7 @@ namespace LanraVex
         private static bool Connected = false;
         private static bool ShuttingDown = false;
         private static bool CloseForUpdate = false;
+        private static bool Updating = false;
 
         /// <summary>
         /// Notifications, so we don't have to re-open them each time
@@ -230,7 +231,8 @@ namespace LanraVex
             Properties.Settings.Default.NewVisAlert = NewVisCheck.Checked;
             Properties.Settings.Default.NoAgentChatAlert = NoAgentChatCheck.Checked;
             Properties.Settings.Default.OfflineContactAlert = OfflineContactCheck.Checked;
-            Properties.Settings.Default.AccountID = ((KeyValuePair<Int64, string>)AccountCombo.SelectedItem).Key; ;
+            if (AccountCombo.SelectedItem != null)
+                Properties.Settings.Default.AccountID = ((KeyValuePair<Int64, string>)AccountCombo.SelectedItem).Key; ;
             Properties.Settings.Default.Save();
             Connected = false;
             StatusLB.Text = "Settings updated";
@@ -378,6 +380,10 @@ namespace LanraVex
                     }
                     break;
                 case "Update Available":
+                    //Only one update at a time; the server repeats this on each poll
+                    if (Updating)
+                        return;
+                    Updating = true;
                     Thread UpdateThread = new Thread(InitiateUpdate);
                     UpdateThread.Start(Response.Message);
                     return;
@@ -420,7 +426,8 @@ namespace LanraVex
             }
             catch (Exception)
             {
-
+                //The download or the updater failed: a later notice tries again
+                Updating = false;
             }
         }
 

@@ -25,11 +25,14 @@ namespace SelmeviaHelpers.SocketStuff
 
                 //wait for response
                 ResponseData = (MessageData)Formatter.Deserialize(NStream);
-                Client.Close();
             }
             catch (Exception ex)
             {
 
+            }
+            finally
+            {
+                Client.Close();
             }
 
             return ResponseData;
@@ -74,6 +77,7 @@ namespace SelmeviaHelpers.SocketStuff
                 {
                     using (var Connection = listener.AcceptTcpClient())
                     {
+                        Connection.ReceiveTimeout = 5000;
                         var NStream = Connection.GetStream();
 
                         var Formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();

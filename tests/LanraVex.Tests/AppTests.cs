@@ -197,6 +197,13 @@ namespace LanraVex.Tests
         {
             App.WaitPolling();
             long Chosen = 3 - Settings.Default.AccountID;
+            Settings.Default.AccountID = 9;
+            Assert.Equal("Settings updated", App.OnUI(() =>
+            {
+                typeof(SettingsForm).GetMethod("LoadSettings", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(App.Form, null);
+                ((Button)RunningApp.Find(App.Form, "SaveSettingsBtn")).PerformClick();
+                return RunningApp.Find(App.Form, "StatusLB").Text;
+            }));
             string Status = App.OnUI(() =>
             {
                 App.Form.Show();
