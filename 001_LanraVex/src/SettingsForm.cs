@@ -380,7 +380,7 @@ namespace LanraVex
                     }
                     break;
                 case "Update Available":
-                    //Only one update at a time; the server repeats this on each poll
+                    //Only one update at a time; the server may repeat this on each poll
                     if (Updating)
                         return;
                     Updating = true;
