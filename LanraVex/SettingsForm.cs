@@ -232,7 +232,7 @@ namespace LanraVex
             Properties.Settings.Default.NoAgentChatAlert = NoAgentChatCheck.Checked;
             Properties.Settings.Default.OfflineContactAlert = OfflineContactCheck.Checked;
             if (AccountCombo.SelectedItem != null)
-                Properties.Settings.Default.AccountID = ((KeyValuePair<Int64, string>)AccountCombo.SelectedItem).Key; ;
+                Properties.Settings.Default.AccountID = ((KeyValuePair<Int64, string>)AccountCombo.SelectedItem).Key;
             Properties.Settings.Default.Save();
             Connected = false;
             StatusLB.Text = "Settings updated";
@@ -438,8 +438,8 @@ namespace LanraVex
         private static bool IsAdministrator()
         {
             var Identity = WindowsIdentity.GetCurrent();
-            var Priciple = new WindowsPrincipal(Identity);
-            return Priciple.IsInRole(WindowsBuiltInRole.Administrator);
+            var Principal = new WindowsPrincipal(Identity);
+            return Principal.IsInRole(WindowsBuiltInRole.Administrator);
         }
 
         /// <summary>

@@ -26,7 +26,7 @@ namespace SelmeviaHelpers.SocketStuff
                 //wait for response
                 ResponseData = (MessageData)Formatter.Deserialize(NStream);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
 
             }
@@ -88,7 +88,7 @@ namespace SelmeviaHelpers.SocketStuff
                         {
                             Data.IPAddress = ((System.Net.IPEndPoint)Connection.Client.RemoteEndPoint).Address.ToString();
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
 
                         }
@@ -101,7 +101,7 @@ namespace SelmeviaHelpers.SocketStuff
                         }
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
 
                 }
